@@ -78,6 +78,7 @@ public class close_tut : MonoBehaviour
 		{
 			GameObject.Find("cartoon/Cube").transform.localPosition = new Vector3(14.52742f, 3.52f, 1.029455f);
 			tutor.SetActive(false);
+			back.bot_start=true;
 
 			if (Application.loadedLevelName == "cartoon" || Application.loadedLevelName == "cartoon 1")
 				swipe1.SetActive(true);
