@@ -12,6 +12,7 @@ public AudioClip shoot1;
 public AudioClip shoot2;
 public AudioClip win;
 public static GameObject finish;
+bool timer;
 	void Awake() {
 finish = GameObject.Find("UI Root/finish_label");
 
@@ -23,11 +24,11 @@ finish.SetActive(false);
 	
 	// Update is called once per frame
 	void Update () {
-		// Update runs every frame, so a new waitbot coroutine starts each frame while bot_start
-		// stays true. Several timers can run at once, and only the first bot() call that still
-		// sees bot_start true goes on to fire.
-		if(back.bot_start==true)
+		// Update runs every frame, so timer lets the first frame that sees bot_start start the
+		// round's one waitbot; bot() then fires only if bot_start is still true.
+		if(back.bot_start==true && !timer)
 		{
+		timer=true;
 		StartCoroutine(waitbot());
 		}
 	}
@@ -47,7 +48,6 @@ finish.SetActive(false);
 					GameObject.Find("UI Root/block2").transform.localPosition=new Vector3(490,192,0);
 								}
 
-						// Also stops Update from starting more bot timers.
 						back.bot_start=false;
 				Time.timeScale=0.7f;
 				
@@ -176,8 +176,8 @@ finish.SetActive(false);
 	/// </summary>
 	IEnumerator waitbot(){
 
-		// Uses scaled time. If the player fires first, timeScale becomes 0.7, so any timer still
-		// running also slows down.
+		// Uses scaled time. If the player fires first, timeScale becomes 0.7, so the timer, if still
+		// running, also slows down.
 		yield return new WaitForSeconds(Random.Range(0.05f,0.55f));
 
 		GameObject.Find("Cowboy_2").GetComponent<Animator>().SetBool("prepare",true);

@@ -12,6 +12,7 @@ public AudioClip shoot1;
 public AudioClip shoot2;
 public AudioClip win;
 public static GameObject finish;
+bool timer;
 	void Awake() {
 finish = GameObject.Find("UI Root/finish_label");
 	}
@@ -22,10 +23,11 @@ finish.SetActive(false);
 	
 	// Update is called once per frame
 	void Update () {
-		// Same each-frame start as in fire1player: several timers can overlap, and the first bot()
-		// that still sees bot_start true wins the race.
-		if(back.bot_start==true)
+		// As in fire1player, timer starts the round's one waitbot on the first frame that sees
+		// bot_start.
+		if(back.bot_start==true && !timer)
 		{
+			timer=true;
 			StartCoroutine(waitbot());
 		}
 	}
@@ -107,7 +109,7 @@ finish.SetActive(false);
 
 	 /// <summary>
 	 /// Bot shot for Cowboy1. It fires only if nobody has fired yet, and bot_start is cleared at
-	 /// once so that overlapping timers give just one shot.
+	 /// once.
 	 /// </summary>
 	 IEnumerator bot(){
 

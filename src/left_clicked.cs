@@ -35,9 +35,11 @@ public class left_clicked : MonoBehaviour {
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<UISprite>().enabled = true;
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().enabled = true;
 		}
+	// Back on page 2 from page 3, the forward arrow that page 3 hid is shown again.
 	if (right_click.hmm==2)
 		{
-		
+			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<UISprite>().enabled = true;
+			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().enabled = true;
 		}
 	}
 	void OnPress(bool isPressed)

@@ -177,7 +177,9 @@ public class GameTests
 	public void BotDuelTheBotWinsAloneAndHoldsFireOnceTheHumanShoots (string level, string swipe, string fire, string human, string bot)
 	{
 		Load(level);
-		Run("tap UI Root/tutorial/close_tut", "wait 4");
+		Run("tap UI Root/tutorial/close_tut", "wait 0.5");
+		Assert.Equal(1, Engine.routines.Count(r => r.owner.gameObject.name == fire));
+		Run("wait 3.5");
 		Assert.Equal(Words.you_lose, Label("UI Root/start_label"));
 		Assert.True(Bool(human, "dead"));
 		Run("tap UI Root/" + swipe, "tap UI Root/" + fire, "wait 1");
