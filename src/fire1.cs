@@ -63,7 +63,7 @@ finish.SetActive(false);
 
 			if(Sound_menu.sound==1){
 				// Cowboy1 falls because it lost; Cowboy_2 is moved and its "dead" flag is set.
-				GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(shoot1);
+				GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(shoot1);
 				}
 
 		yield return new WaitForSeconds(0.1f);
@@ -96,7 +96,7 @@ finish.SetActive(false);
 				GameObject.Find("UI Root/start_label").GetComponent<UILabel>().text=Words.win1;
 				GameObject.Find("UI Root/finish_label").GetComponent<UILabel>().text=Words.once_more;
 	if(Sound_menu.sound==1){
-		GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(win);
+		GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(win);
 		}
 }
 

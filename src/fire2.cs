@@ -56,7 +56,7 @@ finish.SetActive(false);
 		LeanTween.rotateX(GameObject.Find("Cowboy_2"),-3,0.3f);
 
 		if(Sound_menu.sound==1){
-			GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(shoot1);
+			GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(shoot1);
 				}
 
 		yield return new WaitForSeconds(0.1f);
@@ -90,7 +90,7 @@ finish.SetActive(false);
 				GameObject.Find("UI Root/start_label").GetComponent<UILabel>().text=Words.win2;
 				GameObject.Find("UI Root/finish_label").GetComponent<UILabel>().text=Words.once_more;
 		if(Sound_menu.sound==1){
-			GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(win);
+			GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(win);
 				}
 	}
 }

@@ -69,7 +69,7 @@ finish.SetActive(false);
 		LeanTween.rotateX(GameObject.Find("Cowboy1"),-3,0.3f);
 		LeanTween.rotateX(GameObject.Find("Cowboy_2"),-3,0.3f);
 		if(Sound_menu.sound==1){
-			GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(shoot1);
+			GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(shoot1);
 				}
 
 		yield return new WaitForSeconds(0.1f);
@@ -102,7 +102,7 @@ finish.SetActive(false);
 				GameObject.Find("UI Root/finish_label").GetComponent<UILabel>().text=Words.once_more;
 				Debug.Log ("player win");
 	if(Sound_menu.sound==1){
-		GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(win);
+		GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(win);
 		}
 	}
 
@@ -128,7 +128,7 @@ finish.SetActive(false);
 			LeanTween.rotateX(GameObject.Find("Cowboy_2"),-3,0.3f);
 
 			if(Sound_menu.sound==1){
-				GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(shoot1);
+				GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(shoot1);
 					}
 
 			yield return new WaitForSeconds(0.1f);
@@ -163,7 +163,7 @@ finish.SetActive(false);
 				GameObject.Find("UI Root/finish_label").GetComponent<UILabel>().text=Words.once_more;
 				Debug.Log ("bot win");
 				if(Sound_menu.sound==1){
-					GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(win);
+					GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(win);
 					}
 				}
 			

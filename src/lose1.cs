@@ -49,7 +49,7 @@ public class lose1 : MonoBehaviour {
 		{
 			if (Sound_menu.sound==1)
 			{
-				GameObject.Find("UI Root/block1").GetComponent<AudioSource>().audio.PlayOneShot(lose);
+				GameObject.Find("UI Root/block1").GetComponent<AudioSource>().PlayOneShot(lose);
 			}
 			// The finish object belongs to fire1player in "cartoon 1" and "cartoon 2", and to
 			// fire1 in "cartoon". Other scenes show none.

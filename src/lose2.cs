@@ -47,7 +47,7 @@ public class lose2 : MonoBehaviour {
 		{	
 			if (Sound_menu.sound==1)
 			{
-				GameObject.Find("UI Root/block2").GetComponent<AudioSource>().audio.PlayOneShot(lose);
+				GameObject.Find("UI Root/block2").GetComponent<AudioSource>().PlayOneShot(lose);
 			}
 			// The finish object belongs to fire2player in "cartoon 1" and "cartoon 2", and to
 			// fire2 in "cartoon".

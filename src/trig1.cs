@@ -31,7 +31,7 @@ public class trig1 : MonoBehaviour {
 			fire1 = true;
 			if (Sound_menu.sound==1)
 			{
-				GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(rascheh1);
+				GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(rascheh1);
 			}
 		
 		StartCoroutine(asd());

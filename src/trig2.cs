@@ -31,7 +31,7 @@ public class trig2 : MonoBehaviour {
 			fire2 = true;
 			if (Sound_menu.sound==1)
 			{
-				GameObject.Find("UI Root/back").GetComponent<AudioSource>().audio.PlayOneShot(rascheh2);
+				GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(rascheh2);
 			}
 			
 			
