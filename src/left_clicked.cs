@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Back arrow of the tutorial. It steps the shared page counter right_click.hmm down and rebuilds
+/// Back arrow of the tutorial. It steps the shared page counter right_click.page down and rebuilds
 /// the demo for the page it lands on. It never goes below page 0.
 /// </summary>
 public class left_clicked : MonoBehaviour {
@@ -18,14 +18,14 @@ public class left_clicked : MonoBehaviour {
 	void Update () {
 	// This runs every frame. Page 0 has nothing to go back to, so the arrow is hidden and its
 	// collider is off so taps pass through.
-	if (right_click.hmm==0)
+	if (right_click.page==0)
 		{
 			GameObject.Find("UI Root/tutorial/arrow1").GetComponent<UISprite>().enabled = false;
 			GameObject.Find("UI Root/tutorial/arrow1").GetComponent<BoxCollider>().enabled = false;
 		
 		}
 	// On page 1 both arrows are shown and clickable.
-	if (right_click.hmm==1)
+	if (right_click.page==1)
 		{
 			
 			
@@ -36,7 +36,7 @@ public class left_clicked : MonoBehaviour {
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().enabled = true;
 		}
 	// Back on page 2 from page 3, the forward arrow that page 3 hid is shown again.
-	if (right_click.hmm==2)
+	if (right_click.page==2)
 		{
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<UISprite>().enabled = true;
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().enabled = true;
@@ -45,23 +45,23 @@ public class left_clicked : MonoBehaviour {
 	void OnPress(bool isPressed)
 	{
 		// Acts on release only. block is shared with right_click, so a tap on either arrow locks
-		// both arrows for the 2 seconds that wut waits.
+		// both arrows for the 2 seconds that unblock waits.
 		if ((isPressed==false) && (!right_click.block))
 		{
 			right_click.block=true;
-			StartCoroutine(wut());
+			StartCoroutine(unblock());
 			// Page 0 is the floor; a press there only starts the lock.
-			if (right_click.hmm>0)
+			if (right_click.page>0)
 			{
-				if (right_click.hmm==3)
+				if (right_click.page==3)
 				{
-					right_click.hmm--;
+					right_click.page--;
 				}
 				else
 				{
-					right_click.hmm--;
+					right_click.page--;
 				}
-				if (right_click.hmm==0)
+				if (right_click.page==0)
 				{
 					// Page 0 has no demo. Both loops are told to stop, and the swipe and finger
 					// hints are stopped and hidden.
@@ -78,7 +78,7 @@ public class left_clicked : MonoBehaviour {
 					GameObject.Find("UI Root/tutorial/tutor_swipe1").GetComponent<UISprite>().enabled=false;
 					GameObject.Find("UI Root/tutorial/finger2").GetComponent<UISprite>().enabled=false;
 				}
-				if (right_click.hmm==1)
+				if (right_click.page==1)
 				{
 					// Page 1 runs the idle loop and shows the first swipe hint. The loops end only
 					// through their stopwait flags, so a pass already running finishes before it
@@ -99,7 +99,7 @@ public class left_clicked : MonoBehaviour {
 					GameObject.Find("UI Root/tutorial/tutor_swipe1").GetComponent<UISprite>().enabled=false;
 					GameObject.Find("UI Root/tutorial/finger2").GetComponent<UISprite>().enabled=false;
 				}
-				if (right_click.hmm==2)
+				if (right_click.page==2)
 				{
 					// Page 2 runs the shooting loop and the second swipe hint instead.
 					right_click.stopwait1=true;
@@ -120,9 +120,9 @@ public class left_clicked : MonoBehaviour {
 					// Also slides close_tut and play_label into place after 0.5 s.
 					StartCoroutine(waitplz());
 				}
-				if (right_click.hmm==3)
+				if (right_click.page==3)
 				{
-					right_click.hmm-=2;
+					right_click.page-=2;
 				}
 				
 				
@@ -181,7 +181,7 @@ public class left_clicked : MonoBehaviour {
 	/// <summary>
 	/// Lifts the shared press lock after 2 s.
 	/// </summary>
-	IEnumerator wut()
+	IEnumerator unblock()
 	{
 		yield return new WaitForSeconds(2.0f);
 		right_click.block=false;

@@ -2,13 +2,13 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Forward arrow of the tutorial. It owns the shared state: hmm is the page, from 0 to 3, and
-/// left_clicked steps it back down.
+/// Forward arrow of the tutorial. It owns the shared state: page is the page shown, from 0 to 3,
+/// and left_clicked steps it back down.
 /// </summary>
 public class right_click : MonoBehaviour {
 	
 	
-	static public int hmm=0;
+	static public int page=0;
 	static public bool rotat;
 	static public bool stopwait1;
 	static public bool stopwait2;
@@ -19,7 +19,7 @@ public class right_click : MonoBehaviour {
 	/// loops allowed and no lock.
 	/// </summary>
 	void Start () {
-		hmm=0;
+		page=0;
 		rotat=false;
 		stopwait1=false;
 		stopwait2=false;
@@ -28,10 +28,10 @@ public class right_click : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Debug.Log("hmm= "+hmm);
-		// The page layout is reapplied every frame from hmm alone, so whichever arrow changed the
+		Debug.Log("page= "+page);
+		// The layout is reapplied every frame from page alone, so whichever arrow changed the
 		// page, the next frame shows it.
-		if (hmm==0)
+		if (page==0)
 		{
 			
 			GameObject.Find("UI Root/tutorial/Label2").GetComponent<UILabel>().text=Words.wait2;
@@ -43,7 +43,7 @@ public class right_click : MonoBehaviour {
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<UISprite>().spriteName="arrow2";
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().size=new Vector3(90,64,1);
 		}
-		if (hmm==1)
+		if (page==1)
 		{
 
 			GameObject.Find("UI Root/tutorial/Label2").GetComponent<UILabel>().text=Words.wait2_1;
@@ -59,14 +59,14 @@ public class right_click : MonoBehaviour {
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<UISprite>().spriteName="btn_close 1";
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().size=new Vector3(150,150,1);
 		}
-		if (hmm==2)
+		if (page==2)
 		{
 			GameObject.Find("UI Root/tutorial/Label2").GetComponent<UILabel>().text=Words.wait2_2;
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<UISprite>().spriteName="btn_close 1";
 			// Page 2 keeps the close sprite but stretches the hit box to 150 x 400.
 			GameObject.Find("UI Root/tutorial/arrow2").GetComponent<BoxCollider>().size=new Vector3(150,400,1);
 		}
-		if (hmm==3)
+		if (page==3)
 		{
 			GameObject.Find("UI Root/tutorial/Label2").GetComponent<UILabel>().text=Words.wait2_2;
 			// Page 3 is the last page, so the forward arrow is hidden and can't be pressed.
@@ -78,24 +78,24 @@ public class right_click : MonoBehaviour {
 
 	void OnPress(bool isPressed)
 	{
-		// Acts on release only, and only while the 2 s lock from wut is off. The lock is shared
+		// Acts on release only, and only while the 2 s lock from unblock is off. The lock is shared
 		// with the back arrow.
 		if ((isPressed==false) && (!block))
 		{
 			block=true;
-			StartCoroutine(wut());
+			StartCoroutine(unblock());
 			// Page 3 is the ceiling; a press there only starts the lock.
-			if (hmm<3)
+			if (page<3)
 			{
-				if (hmm==0)
+				if (page==0)
 				{
-					hmm++;
+					page++;
 				}
 				else
 				{
-					hmm++;
+					page++;
 				}
-				if (hmm==0)
+				if (page==0)
 				{
 					stopwait1=true;
 					stopwait2=true;
@@ -112,7 +112,7 @@ public class right_click : MonoBehaviour {
 				}
 				// Page 1 shows the idle demo and the first swipe hint. The loops stop only through
 				// stopwait1 and stopwait2, which are checked at the end of each pass.
-				if (hmm==1)
+				if (page==1)
 				{
 					stopwait1=false;
 					stopwait2=true;
@@ -132,7 +132,7 @@ public class right_click : MonoBehaviour {
 				}
 				// Page 2 shows the shooting demo and the second swipe hint, and the idle loop is
 				// told to stop.
-				if (hmm==2)
+				if (page==2)
 				{
 					stopwait1=true;
 					stopwait2=false;
@@ -151,7 +151,7 @@ public class right_click : MonoBehaviour {
 					GameObject.Find("UI Root/tutorial/finger2").GetComponent<UISprite>().enabled=true;
 				}
 				// Reaching the last page slides close_tut and play_label into place.
-				if (hmm==3)
+				if (page==3)
 				{
 					StartCoroutine(waitplz());
 				}
@@ -210,7 +210,7 @@ public class right_click : MonoBehaviour {
 	/// <summary>
 	/// Clears the shared press lock 2 s after a press.
 	/// </summary>
-	IEnumerator wut()
+	IEnumerator unblock()
 	{
 		yield return new WaitForSeconds(2.0f);
 		block=false;

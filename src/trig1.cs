@@ -34,10 +34,10 @@ public class trig1 : MonoBehaviour {
 				GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(rascheh1);
 			}
 		
-		StartCoroutine(asd());
+		StartCoroutine(pause());
 		}
 			}
-			IEnumerator asd()
+			IEnumerator pause()
 			{
 				yield return new WaitForSeconds(1.0f);	
 				

@@ -35,10 +35,10 @@ public class trig2 : MonoBehaviour {
 			}
 			
 			
-			StartCoroutine(asd());
+			StartCoroutine(pause());
 		}
 	}
-	IEnumerator asd()
+	IEnumerator pause()
 	{
 		yield return new WaitForSeconds(1.0f);	
 		
