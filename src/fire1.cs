@@ -62,7 +62,6 @@ finish.SetActive(false);
 		LeanTween.rotateX(GameObject.Find("Cowboy_2"),-3,0.3f);
 
 			if(Sound_menu.sound==1){
-				// Cowboy1 falls because it lost; Cowboy_2 is moved and its "dead" flag is set.
 				GameObject.Find("UI Root/back").GetComponent<AudioSource>().PlayOneShot(shoot1);
 				}
 
